@@ -4,4 +4,20 @@ namespace net.dorrodex.Printy.GUI.Config
     /// Standard event handler shape: sender and a RuleEventArgs payload.
     /// </summary>
     public delegate void RuleEventHandler(object sender, RuleEventArgs e);
+
+    /// <summary>
+    /// Carries the rule that a rule control created.
+    /// </summary>
+    public class RuleEventArgs : System.EventArgs
+    {
+        private Rule rule;
+        public RuleEventArgs(Rule rule)
+        {
+            this.rule = rule;
+        }
+        public Rule Rule
+        {
+            get { return rule; }
+        }
+    }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace net.dorrodex.Printy.GUI
+namespace DisplayControl
 {
 	/// <summary>
 	/// Summary description for DisplayGrammarControl.

@@ -14,7 +14,7 @@ namespace net.dorrodex.Printy.GUI {
 		protected override void FormatOutput() {					
 			Process process;
 			if(this.parameters != null) {
-				StringBuilder args = new StringBuilder();
+				StringBuilder args = new StringBuilder(this.tmpInFile + " " + this.tmpOutFile + " ");
 				foreach(string param in this.parameters) {
 					args.Append(param + " ");
 				}
@@ -23,7 +23,7 @@ namespace net.dorrodex.Printy.GUI {
 				// two arguments.
 				process = Process.Start(this.appName, args.ToString());
 			} else { 
-				process = Process.Start(this.appName);
+				process = Process.Start(this.appName, this.tmpInFile + " " + this.tmpOutFile);
 			}
 			if(process != null) {
 				// Blocks the calling thread until the formatter exits.

@@ -86,6 +86,39 @@ namespace Printy.Library {
 		private readonly sbyte[,] spaceMatrix;
 		private readonly sbyte[,] breakMatrix;
 
+		/// <summary>
+		/// The usual layout: each production starts a line, the body is indented below the
+		/// production name, groups and alternatives are aligned under their opening token and
+		/// actions go to the right column.
+		/// </summary>
+		public Config() {
+			spaceMatrix = new sbyte[LineNumber + 1, LineNumber + 1];
+			breakMatrix = new sbyte[LineNumber + 1, LineNumber + 1];
+			altPar = ALT_PAR_NEVER;
+			indentWidth = 4;
+			colWidth = 40;
+			colSpace = 2;
+			spaceChar = ' ';
+			altParOpen = "(";
+			altParClose = ")";
+			openSet = new BitSet(Open, Assign);
+			closeSet = new BitSet(Close, Delimiter);
+			overlapSet = new BitSet(InnerComment, OuterComment, Prolog, Epilog);
+			PutSpace(ALL, ALL, 1);
+			PutSpace(ALL, Attribute, 0);
+			PutSpace(ALL, Delimiter, 0);
+			PutSpace(INDENT, ALL, 2);
+			PutSpace(INDENT, Production, 0);
+			PutSpace(INDENT, Separator, 0);
+			PutSpace(INDENT, Close, 0);
+			PutSpace(INDENT, Delimiter, 0);
+			PutSpace(INDENT, OuterComment, 0);
+			PutSpace(INDENT, Prolog, 0);
+			PutSpace(INDENT, Epilog, 0);
+			PutBreak(ALL, Production, BREAK_ALWAYS);
+			PutBreak(ALL, Epilog, BREAK_ALWAYS);
+		}
+
 
 		/// <returns>
 		/// 	<c>true</c> if <paramref name="level">level</paramref> 
