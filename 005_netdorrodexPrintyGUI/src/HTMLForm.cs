@@ -579,6 +579,10 @@ namespace net.dorrodex.Printy.GUI
 
 		private void TextBoxTextChanged(object sender, System.EventArgs e)
 		{
+			// The boxes show the file names, also those given through AdjustedParameter.
+			indexFile = indexTB.Text;
+			overviewFile = overviewTB.Text;
+			styleFile = styleTB.Text;
 			if (handler!=null)
 				handler(this,e);
 		}

@@ -468,9 +468,8 @@ namespace net.dorrodex.Printy.GUI {
          // set the input file
          logic.InputFile = filename;
 
-         // update the textbox
-         logic.CreateFormattedOutput(null);
-         this.UpdateTextBox();
+         // update the textbox; a grammar with errors is reported in a message box
+         Manager_ParameterUpdated(this, new Util.AdjustedParameterEventArgs(null));
 
          // refresh all tabpages
          manager.ResetAll();

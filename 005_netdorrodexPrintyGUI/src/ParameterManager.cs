@@ -71,7 +71,6 @@ namespace net.dorrodex.Printy.GUI {
 			resetting = true;
 			foreach (IAdjustable control in controls) control.Reset();
 			resetting = false;
-			Update();
 		}
 
 		/// <summary>
@@ -81,10 +80,8 @@ namespace net.dorrodex.Printy.GUI {
 		public void ReadProductionNames(object sender, FilenameEventArgs e) {
 			Parser parser = new Parser(new Scanner(e.Filename));
 			parser.Parse();
-			if (parser.errors.count > 0) {
-				MessageBox.Show(parser.errors.count + " Fehler in der Grammatik " + e.Filename, "Printy");
-				return;
-			}
+			// a grammar with errors is reported when it is formatted
+			if (parser.errors.count > 0) return;
 			fileName = e.Filename;
 			string[] names = new string[parser.grammar.nts.Count];
 			parser.grammar.nts.Keys.CopyTo(names, 0);
