@@ -206,13 +206,7 @@ namespace Printy.Library {
 		private Node Attributes() {
 			Get();
 			Token start = t;
-			int depth = 1;
-			while(depth > 0 && la.kind != _EOF) {
-				Get();
-				if(t.kind == _lt) depth++;
-				else if(t.kind == _gt) depth--;
-			}
-			if(depth > 0) SynErr(_gt);
+			SkipNested(_lt, _gt);
 			return new Node(Node.Attribute, Span(start, t));
 		}
 
@@ -234,14 +228,21 @@ namespace Printy.Library {
 			Get();
 			Token start = t;
 			Expect(_lpar);
+			SkipNested(_lpar, _rpar);
+			return new Node(Node.Resolver, Span(start, t));
+		}
+
+		/// <summary>
+		/// Reads up to and including the close token that matches an open token already read.
+		/// </summary>
+		private void SkipNested(int open, int close) {
 			int depth = 1;
 			while(depth > 0 && la.kind != _EOF) {
 				Get();
-				if(t.kind == _lpar) depth++;
-				else if(t.kind == _rpar) depth--;
+				if(t.kind == open) depth++;
+				else if(t.kind == close) depth--;
 			}
-			if(depth > 0) SynErr(_rpar);
-			return new Node(Node.Resolver, Span(start, t));
+			if(depth > 0) SynErr(close);
 		}
 	}
 }
