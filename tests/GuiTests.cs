@@ -42,6 +42,7 @@ namespace Printy.Tests {
 			DisplayGrammarControl display = Field<DisplayGrammarControl>(form, "displayGrammarControl1");
 			Assert.Contains("Sum<out int n>                            (. int m; .)", display.Rtb.Text);
 			Assert.Equal("Printy in.atg.tmp out.atg.tmp ", display.console.Text);
+			Assert.Equal("Printy  -  " + Path.GetFullPath("Calc.atg"), form.Text);
 			Assert.Equal(new[] {"Calc", "Sum", "Term"}, Field<ProductionParameterElement>(form, "prodElem").ProductionNames);
 			Assert.True(Field<MenuItem>(form, "file_save").Enabled);
 

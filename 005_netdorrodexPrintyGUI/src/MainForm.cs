@@ -81,6 +81,7 @@ namespace net.dorrodex.Printy.GUI {
       public MainForm() {
          // Required for Windows Form Designer support
          InitializeComponent();
+         originalText = this.Text;
            // Set font in RTB
            displayGrammarControl1.Rtb.Font=this.RTBFont;
          // MainForm uses an instance of the LibraryPrinterLogic class.
@@ -379,16 +380,16 @@ namespace net.dorrodex.Printy.GUI {
       }
 
       void Save(object sender, System.EventArgs e) {
-         // This writes to whatever output file logic currently holds.
-         logic.WriteToOutputFile();
+         // This writes to the output file logic holds; before Save As there is none to write to.
+         if (logic.OutputFile == string.Empty) SaveAs(sender, e);
+         else logic.WriteToOutputFile();
       }
 
       void SaveAs(object sender, System.EventArgs e) {
          SaveFileDialog sfd = new SaveFileDialog();
          sfd.Filter = "Attributierte Grammatiken|*.atg";
          if(sfd.ShowDialog(this) == DialogResult.OK) {
-            // This only records the output path. Nothing is written until Save calls
-            // WriteToOutputFile.
+            // Setting the output path writes the output to it.
             logic.OutputFile = sfd.FileName;
          }
       }
