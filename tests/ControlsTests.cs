@@ -39,5 +39,31 @@ namespace Printy.Tests {
 			Child<NumericUpDown>(ic, "nud").Value = 0;
 			Assert.Equal(new[] {"-bs", "0"}, ic.AdjustedParameter);
 		}
+
+		[Fact]
+		public void TextControlsGiveTheirSwitchWithTheText() {
+			LineNumberElement lines = new LineNumberElement();
+			Assert.Null(lines.AdjustedParameter);
+			Child<CheckBox>(lines, "useLineNumbers").Checked = true;
+			Child<TextBox>(lines, "preTB").Text = "[";
+			Child<TextBox>(lines, "postTB").Text = "]";
+			Assert.Equal(new[] {"-lineNum", "\"\"[00] \"\""}, lines.AdjustedParameter);
+
+			ParanthesisElement brackets = new ParanthesisElement();
+			Assert.Null(brackets.AdjustedParameter);
+			Child<TextBox>(brackets, "closeTB").Text = ">";
+			Assert.Equal(new[] {"-apc", ">"}, brackets.AdjustedParameter);
+			Child<TextBox>(brackets, "openTB").Text = "<";
+			Assert.Equal(new[] {"-apo", "<", "-apc", ">"}, brackets.AdjustedParameter);
+			brackets.Reset();
+			Assert.Null(brackets.AdjustedParameter);
+
+			ProductionParameterElement production = new ProductionParameterElement();
+			production.ProductionNames = new[] {"A", "B"};
+			Child<CheckBox>(production, "chb").Checked = true;
+			Assert.Null(production.AdjustedParameter);
+			Child<ComboBox>(production, "cbx").SelectedIndex = 1;
+			Assert.Equal(new[] {"-n", "B"}, production.AdjustedParameter);
+		}
 	}
 }
