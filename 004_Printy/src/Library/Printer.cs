@@ -101,7 +101,6 @@ namespace Printy.Library {
 				int type = inner ? Config.InnerComment : Config.OuterComment;
 				if(Hidden(type)) continue;
 				EmitLines(c.val, type, 0, c);
-				lastLine = c.line + c.val.Split('\n').Length - 1;
 				if(c.val.StartsWith("//")) force = true;
 			}
 		}
