@@ -70,16 +70,20 @@ namespace Printy.Tests {
 			Field<RadioButton>(html, "htmlRB").Checked = true;
 			Field<CheckBox>(html, "indexCHB").Checked = true;
 			Field<TextBox>(html, "indexTB").Text = "idx.html";
-			Assert.EndsWith("-h -i idx.html ", display.console.Text);
+			Field<CheckBox>(html, "overviewCHB").Checked = true;
+			Field<CheckBox>(html, "styleCHB").Checked = true;
+			Field<TextBox>(html, "styleTB").Text = "my.css";
+			Assert.EndsWith("-h -i idx.html -o -s my.css ", display.console.Text);
 			Assert.StartsWith("<!DOCTYPE html", display.Rtb.Text);
 			Assert.True(File.Exists(folder + "idx.html"));
 			html.Close();
-			Assert.Equal(new[] {"-h", "-i", "idx.html"}, Field<ParameterManager>(form, "manager").HTMLParameters);
+			string[] switches = {"-h", "-i", "idx.html", "-o", "-s", "my.css"};
+			Assert.Equal(switches, Field<ParameterManager>(form, "manager").HTMLParameters);
 
 			Field<ParameterCheckBox>(form, "autoBlock").Checked = true;
-			Assert.EndsWith("-ab -h -i idx.html ", display.console.Text);
+			Assert.EndsWith("-ab -h -i idx.html -o -s my.css ", display.console.Text);
 			Call(form, "HTMLSettingsClicked", this, EventArgs.Empty);
-			Assert.Equal(new[] {"-h", "-i", "idx.html"}, ((IAdjustable) LastManaged(form)).AdjustedParameter);
+			Assert.Equal(switches, ((IAdjustable) LastManaged(form)).AdjustedParameter);
 		}
 
 		[Fact]

@@ -31,7 +31,7 @@ namespace Printy.Tests {
 
 		[Theory]
 		[InlineData(new[] {"-iw", "20"}, "Calc = Sum<out result> \".\".\n")]
-		[InlineData(new[] {"-cw", "30"}, "Sum<out int n>                  (. int m; .)")]
+		[InlineData(new[] {"-cw", "20"}, "    { \"+\" Term<out m>     (. n += m; .)\n")]
 		[InlineData(new[] {"-cs", "10", "-af"}, "Sum<out int n>                                    (. int m; .)")]
 		[InlineData(new[] {"-af", "-co"}, "Sum<out int n>            (. int m; .)")]
 		[InlineData(new[] {"-ab"}, "    }\n  .\n")]

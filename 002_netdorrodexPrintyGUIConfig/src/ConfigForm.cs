@@ -23,12 +23,14 @@ namespace net.dorrodex.Printy.GUI.Config
         private System.Windows.Forms.Button saveBT;
         private System.Windows.Forms.Button closeBT;
         private ParameterEventHandler handler;
+        private HelpProvider helper = new HelpProvider();
         private string configFileName = String.Empty;
 
         public ConfigForm()
         {
             InitializeComponent();
             typeCB.Items.AddRange(Utilities.Rules);
+            SetupHelpProvider(helper);
         }
 
         /// <summary>
@@ -78,10 +80,17 @@ namespace net.dorrodex.Printy.GUI.Config
 
         public void SetupHelpProvider(HelpProvider helper)
         {
-            foreach (Control c in Controls)
+            SetupHelp(helper, Controls);
+        }
+
+        // The rule control's own controls get the help text too.
+        private static void SetupHelp(HelpProvider helper, Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
             {
                 helper.SetHelpString(c, "Regeln der Konfigurationsdatei (Parameter -c)");
                 helper.SetShowHelp(c, true);
+                SetupHelp(helper, c.Controls);
             }
         }
         #endregion

@@ -694,19 +694,19 @@ namespace net.dorrodex.Printy.GUI
 						if (value[i].Equals("-i"))
 						{
 							indexCHB.Checked=true;
-							if (i+1<value.Length)
+							if (i+1<value.Length && !value[i+1].StartsWith("-"))
 								indexTB.Text=value[++i];
 						}
 						if (value[i].Equals("-o"))
 						{
 							overviewCHB.Checked=true;
-							if (i+1<value.Length)
+							if (i+1<value.Length && !value[i+1].StartsWith("-"))
 								overviewTB.Text=value[++i];
 						}
 						if (value[i].Equals("-s"))
 						{
 							styleCHB.Checked=true;
-							if (i+1<value.Length)
+							if (i+1<value.Length && !value[i+1].StartsWith("-"))
 								styleTB.Text=value[++i];
 						}
 					}

@@ -88,8 +88,8 @@ namespace Printy.Library {
 
 		/// <summary>
 		/// The usual layout: each production starts a line, the body is indented below the
-		/// production name, groups and alternatives are aligned under their opening token and
-		/// actions go to the right column.
+		/// production name, groups and alternatives are aligned under their opening token,
+		/// actions go to the right column and a symbol keeps its attributes on its line.
 		/// </summary>
 		public Config() {
 			spaceMatrix = new sbyte[LineNumber + 1, LineNumber + 1];
@@ -117,6 +117,7 @@ namespace Printy.Library {
 			PutSpace(INDENT, Epilog, 0);
 			PutBreak(ALL, Production, BREAK_ALWAYS);
 			PutBreak(ALL, Epilog, BREAK_ALWAYS);
+			PutBreak(ALL, Attribute, BREAK_NEVER);
 		}
 
 
