@@ -34,13 +34,16 @@ namespace net.dorrodex.Printy.GUI.Controls {
 		
 		public void SetupHelpProvider(HelpProvider helper) {
 			// Help text key is "param_" plus Parameter; set Parameter first.
-			string helptext = r.GetString("param_" + parameter);
-			
-			// we need to configure all our child components
-			foreach (Control c in Controls) {
+			SetupHelp(helper, Controls, r.GetString("param_" + parameter));
+		}
+
+		// we need to configure all our child components, also those inside a frame
+		private void SetupHelp(HelpProvider helper, ControlCollection controls, string helptext) {
+			foreach (Control c in controls) {
 				helper.SetHelpString(c, helptext);
 				helper.SetShowHelp(c, true);
 				helper.SetHelpKeyword(c, parameter);
+				SetupHelp(helper, c.Controls, helptext);
 			}
 		}
 		
