@@ -41,7 +41,8 @@ namespace Printy.Tests {
 			MainForm form = Open("Calc.atg");
 			DisplayGrammarControl display = Field<DisplayGrammarControl>(form, "displayGrammarControl1");
 			Assert.Contains("Sum<out int n>                            (. int m; .)", display.Rtb.Text);
-			Assert.Equal("Printy in.atg.tmp out.atg.tmp ", display.console.Text);
+			string tmp = "Printy " + folder + "in.atg.tmp " + folder + "out.atg.tmp ";
+			Assert.Equal(tmp, display.console.Text);
 			Assert.Equal("Printy  -  " + Path.GetFullPath("Calc.atg"), form.Text);
 			Assert.Equal(new[] {"Calc", "Sum", "Term"}, Field<ProductionParameterElement>(form, "prodElem").ProductionNames);
 			Assert.True(Field<MenuItem>(form, "file_save").Enabled);
@@ -50,7 +51,7 @@ namespace Printy.Tests {
 			IntegerConfigurator iw = Field<IntegerConfigurator>(form, "indentWidth");
 			ControlsTests.Child<CheckBox>(iw, "chb").Checked = true;
 			ControlsTests.Child<NumericUpDown>(iw, "nud").Value = 20;
-			Assert.Equal("Printy in.atg.tmp out.atg.tmp -e -iw 20 ", display.console.Text);
+			Assert.Equal(tmp + "-e -iw 20 ", display.console.Text);
 			Assert.StartsWith("/* a sum ends with a point */\nCalc = Sum \".\".\n", display.Rtb.Text);
 
 			File.Delete(folder + "out.atg.tmp");
@@ -151,8 +152,8 @@ namespace Printy.Tests {
 			exe.Location = folder;
 			exe.ApplicationName = folder + "printy";
 			exe.InputFile = "Calc.atg";
-			exe.CreateFormattedOutput(new[] {"-n", "Calc"});
-			Assert.Equal("Calc\n  = Sum<out result> \".\".\n", exe.FormattedOutput);
+			exe.CreateFormattedOutput(new[] {"-n", "Calc", "-ln", "\"\"[00] \"\""});
+			Assert.Equal("[01] Calc\n[02]   = Sum<out result> \".\".\n", exe.FormattedOutput);
 		}
 
 		[Fact]

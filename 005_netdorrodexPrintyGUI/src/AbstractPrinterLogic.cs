@@ -95,8 +95,8 @@ namespace net.dorrodex.Printy.GUI {
 			get {
 				StringBuilder result = new StringBuilder();
 				result.Append("Printy ");				
-				result.Append(TmpInFile + " ");
-				result.Append(TmpOutFile + " ");
+				result.Append(this.tmpInFile + " ");
+				result.Append(this.tmpOutFile + " ");
 				result.Append(ParameterLine);
 				return result.ToString();
 			}
@@ -137,7 +137,14 @@ namespace net.dorrodex.Printy.GUI {
 				target = new FileStream(targetFile, FileMode.Truncate); 
 			}
 			catch {
-				target = new FileStream(targetFile, FileMode.OpenOrCreate);
+				try {
+					target = new FileStream(targetFile, FileMode.OpenOrCreate);
+				}
+				catch {
+					// Neither open worked: the source is released before the error goes on.
+					source.Close();
+					throw;
+				}
 			}
 
 			StreamReader sr = new StreamReader(source); 

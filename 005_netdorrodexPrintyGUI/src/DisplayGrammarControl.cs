@@ -19,8 +19,8 @@ namespace DisplayControl
 		private System.Windows.Forms.Label label1;
 		public System.Windows.Forms.RichTextBox Rtb;
 		/// <summary>
-		/// Margin in pixels kept around containerPanel on each side. A change shows only on the
-		/// next resize.
+		/// Margin in pixels kept around containerPanel on each side. A change shows on the next
+		/// resize.
 		/// </summary>
 		public int Gap = 8;
 		/// <summary> 
@@ -291,6 +291,7 @@ namespace DisplayControl
 		/// </summary>
 		protected override void OnSizeChanged(EventArgs e){
 			base.OnSizeChanged (e);			
+			this.containerPanel.Location = new Point(Gap, Gap);
 			this.containerPanel.Width = Width -2*Gap;
 			this.containerPanel.Height = Height -2*Gap;
 		}

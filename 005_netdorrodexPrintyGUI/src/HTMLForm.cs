@@ -623,6 +623,7 @@ namespace net.dorrodex.Printy.GUI
 				indexFile = filename;
 				indexTB.Text = filename;
 			}
+			fd.Dispose();
 		}
 
 		private void overviewBT_Click(object sender, System.EventArgs e)
@@ -636,6 +637,7 @@ namespace net.dorrodex.Printy.GUI
 				overviewFile = filename;
 				overviewTB.Text = filename;
 			}
+			fd.Dispose();
 		}
 
 		private void styleBT_Click(object sender, System.EventArgs e)
@@ -645,11 +647,13 @@ namespace net.dorrodex.Printy.GUI
 			fd.Filter = r.GetString("CSSFilter");
 			if (fd.ShowDialog()==System.Windows.Forms.DialogResult.OK) 
 			{
-				String filename = this.ReduceFilename(fd.FileName);
+				// The stylesheet is linked where it is, so its folder and name stay as chosen.
+				String filename = fd.FileName;
 
 				styleFile = filename;
 				styleTB.Text = filename;
 			}
+			fd.Dispose();
 		}
 
 		private void htmlRB_CheckedChanged(object sender, System.EventArgs e)
@@ -777,10 +781,9 @@ namespace net.dorrodex.Printy.GUI
 
 		private string ReduceFilename(String filename) 
 		{
-			//reduces incoming name to last Word+ replace all whitespaces
+			//reduces incoming name to last Word
 			int i = filename.LastIndexOf("\\");
 			string s = filename.Substring(i+1);
-			s = s.Replace(" ","_");
 			return s;
 		}
 
