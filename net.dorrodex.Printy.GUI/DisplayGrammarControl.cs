@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace DisplayControl
+namespace net.dorrodex.Printy.GUI
 {
 	/// <summary>
 	/// Summary description for DisplayGrammarControl.

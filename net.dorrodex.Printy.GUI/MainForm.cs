@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using net.dorrodex.Printy.GUI.Util;
 using net.dorrodex.Printy.GUI.Config;
 using net.dorrodex.Printy.GUI.Controls;
-using DisplayControl;
 
 namespace net.dorrodex.Printy.GUI {
     /// <summary>
@@ -513,7 +512,7 @@ namespace net.dorrodex.Printy.GUI {
          this.warningLBTB3 = new System.Windows.Forms.Label();
          this.helper = new System.Windows.Forms.HelpProvider();
          this.splitter1 = new System.Windows.Forms.Splitter();
-         this.displayGrammarControl1 = new DisplayControl.DisplayGrammarControl();
+         this.displayGrammarControl1 = new net.dorrodex.Printy.GUI.DisplayGrammarControl();
          this.tc.SuspendLayout();
          this.tp1.SuspendLayout();
          this.tp2.SuspendLayout();

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using DisplayControl;
 using net.dorrodex.Printy.GUI;
 using net.dorrodex.Printy.GUI.Config;
 using net.dorrodex.Printy.GUI.Controls;
