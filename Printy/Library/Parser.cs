@@ -4,7 +4,7 @@ namespace Printy.Library {
 	/// <see cref="grammar"/> and reports syntax errors through <see cref="errors"/>.
 	/// </summary>
 	public class Parser {
-		private const int _EOF = 0, _ident = 1, _string = 2, _char = 3, _COMPILER = 4,
+		internal const int _EOF = 0, _ident = 1, _string = 2, _char = 3, _COMPILER = 4,
 			_PRODUCTIONS = 5, _END = 6, _point = 7, _equal = 8, _bar = 9, _lpar = 10,
 			_rpar = 11, _lbrack = 12, _rbrack = 13, _lbrace = 14, _rbrace = 15, _WEAK = 16, _SYNC = 17, _ANY = 18,
 			_IF = 19, _lt = 20, _gt = 21, _lsem = 22, _rsem = 23;

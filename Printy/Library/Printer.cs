@@ -167,7 +167,7 @@ namespace Printy.Library {
 				case Node.Symbol:
 				case Node.Literal:
 					if(n.open != null && !ebnf) Emit(n.open.val, Config.Symbol, n.level, n.open);
-					if(n.sym.kind != 17 || !ebnf) {
+					if(n.sym.kind != Parser._SYNC || !ebnf) {
 						Emit(n.text, n.type == Node.Symbol ? Config.Symbol : Config.Literal, n.level, n.sym);
 					}
 					PrintHead(n);

@@ -16,13 +16,13 @@ namespace Printy.Library {
 		private static readonly Hashtable keywords = new Hashtable();
 
 		static Scanner() {
-			keywords["COMPILER"] = 4;
-			keywords["PRODUCTIONS"] = 5;
-			keywords["END"] = 6;
-			keywords["WEAK"] = 16;
-			keywords["SYNC"] = 17;
-			keywords["ANY"] = 18;
-			keywords["IF"] = 19;
+			keywords["COMPILER"] = Parser._COMPILER;
+			keywords["PRODUCTIONS"] = Parser._PRODUCTIONS;
+			keywords["END"] = Parser._END;
+			keywords["WEAK"] = Parser._WEAK;
+			keywords["SYNC"] = Parser._SYNC;
+			keywords["ANY"] = Parser._ANY;
+			keywords["IF"] = Parser._IF;
 		}
 
 		/// <summary>
@@ -107,7 +107,7 @@ namespace Printy.Library {
 			SkipBlanksAndComments();
 			Token t = NewToken();
 			if(pos >= buffer.Length) {
-				t.kind = 0;
+				t.kind = Parser._EOF;
 				t.val = "";
 				return t;
 			}
@@ -116,25 +116,27 @@ namespace Printy.Library {
 				while(pos < buffer.Length && (IsLetter(buffer[pos]) || char.IsDigit(buffer[pos]))) Next();
 				t.val = buffer.Substring(t.pos, pos - t.pos);
 				object kw = keywords[t.val];
-				t.kind = kw == null ? 1 : (int) kw;
+				t.kind = kw == null ? Parser._ident : (int) kw;
 				return t;
 			}
 			if(ch == '"') {
-				t.kind = ScanQuoted('"', 2);
+				t.kind = ScanQuoted('"', Parser._string);
 			} else if(ch == '\'') {
-				t.kind = ScanQuoted('\'', 3);
+				t.kind = ScanQuoted('\'', Parser._char);
 			} else if(char.IsDigit(ch)) {
 				while(pos < buffer.Length && (IsLetter(buffer[pos]) || char.IsDigit(buffer[pos]))) Next();
 				t.kind = 24;
 			} else if(ch == '(' && Peek(1) == '.') {
 				Next(); Next();
-				t.kind = 22;
+				t.kind = Parser._lsem;
 			} else if(ch == '.' && Peek(1) == ')') {
 				Next(); Next();
-				t.kind = 23;
+				t.kind = Parser._rsem;
 			} else {
 				int i = ".=|()[]{}<>".IndexOf(ch);
-				t.kind = i < 0 ? 24 : new int[] {7, 8, 9, 10, 11, 12, 13, 14, 15, 20, 21}[i];
+				t.kind = i < 0 ? 24 : new int[] {Parser._point, Parser._equal, Parser._bar,
+					Parser._lpar, Parser._rpar, Parser._lbrack, Parser._rbrack, Parser._lbrace, Parser._rbrace,
+					Parser._lt, Parser._gt}[i];
 				Next();
 			}
 			t.val = buffer.Substring(t.pos, pos - t.pos);

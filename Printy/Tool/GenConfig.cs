@@ -1,4 +1,5 @@
 using System;
+using Printy.Library;
 
 namespace Printy.Tool {
 	
@@ -9,7 +10,7 @@ namespace Printy.Tool {
 		public string index;			// filename of index page
 		public string overview;			// filename of overview page
 		public string style;			// name of css style file
-		public string name;				// name of the app
+		public string name;				// name of the production to print
 		public bool html;
 		public bool ebnf;
 	}
@@ -54,7 +55,7 @@ namespace Printy.Tool {
 			if (name.pset) s.name = name.StringValue(null);
 			if (html.pset) s.html = html.BoolValue(true);
 			if (ebnf.pset) s.ebnf = ebnf.BoolValue(true);
-			if (altPar.pset) s.config.altPar = altPar.IntValue(127);
+			if (altPar.pset) s.config.altPar = altPar.IntValue(Config.ALT_PAR_ALWAYS);
 			if (indentWidth.pset) s.config.indentWidth = indentWidth.IntValue(0);
 			if (colWidth.pset) s.config.colWidth = colWidth.IntValue(0);
 			if (colSpace.pset) s.config.colSpace = colSpace.IntValue(0);
@@ -71,28 +72,28 @@ namespace Printy.Tool {
 			if (brProduction.pset) {
 				// On/off options turn into a break value of 127 or 0; the separator, open and
 				// close options instead take an integer.
-				int n = brProduction.BoolValue(true) ? 127 : 0;
-				s.config.PutBreak(-1, 1, n);
+				int n = brProduction.BoolValue(true) ? Config.BREAK_ALWAYS : Config.BREAK_DEFAULT;
+				s.config.PutBreak(Config.ALL, Config.Production, n);
 			}
 			if (brAssign.pset) {
-				int n = brAssign.BoolValue(true) ? 127 : 0;
-				s.config.PutBreak(-1, 6, n);
+				int n = brAssign.BoolValue(true) ? Config.BREAK_ALWAYS : Config.BREAK_DEFAULT;
+				s.config.PutBreak(Config.ALL, Config.Assign, n);
 			}
 			if (brDelimiter.pset) {
-				int n = brDelimiter.BoolValue(true) ? 127 : 0;
-				s.config.PutBreak(-1, 8, n);
+				int n = brDelimiter.BoolValue(true) ? Config.BREAK_ALWAYS : Config.BREAK_DEFAULT;
+				s.config.PutBreak(Config.ALL, Config.Delimiter, n);
 			}
 			if (brSeparator.pset) {
-				int n = brSeparator.IntValue(127);
-				s.config.PutBreak(-1, 7, n);
+				int n = brSeparator.IntValue(Config.BREAK_ALWAYS);
+				s.config.PutBreak(Config.ALL, Config.Separator, n);
 			}
 			if (brOpen.pset) {
-				int n = brOpen.IntValue(127);
-				s.config.PutBreak(-1, 4, n);
+				int n = brOpen.IntValue(Config.BREAK_ALWAYS);
+				s.config.PutBreak(Config.ALL, Config.Open, n);
 			}
 			if (brClose.pset) {
-				int n = brClose.IntValue(127);
-				s.config.PutBreak(-1, 5, n);
+				int n = brClose.IntValue(Config.BREAK_ALWAYS);
+				s.config.PutBreak(Config.ALL, Config.Close, n);
 			}
 		}
 	}
