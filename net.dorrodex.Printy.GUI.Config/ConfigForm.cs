@@ -97,7 +97,7 @@ namespace net.dorrodex.Printy.GUI.Config
 
         private void typeCB_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            ((IRuleControl) ruleControl).Text = (Wrapper) typeCB.SelectedItem;
+            ruleControl.Text = (Wrapper) typeCB.SelectedItem;
         }
 
         private void ruleControl_RuleCreated(object sender, RuleEventArgs e)

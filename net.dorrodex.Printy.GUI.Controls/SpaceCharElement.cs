@@ -227,8 +227,7 @@ namespace net.dorrodex.Printy.GUI.Controls
 					}
 					// For the text "x" this yields the two arguments "-sc" and "x", ready to be
 					// appended to the tool's command line.
-					string [] _return = { "-sc", c.ToString() };
-					return _return; 
+					return new string[] { "-sc", c.ToString() };
 				}
 			}
 		}

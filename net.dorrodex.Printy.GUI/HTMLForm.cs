@@ -783,8 +783,7 @@ namespace net.dorrodex.Printy.GUI
 		{
 			//reduces incoming name to last Word
 			int i = filename.LastIndexOf("\\");
-			string s = filename.Substring(i+1);
-			return s;
+			return filename.Substring(i+1);
 		}
 
 		#endregion

@@ -312,20 +312,18 @@ namespace net.dorrodex.Printy.GUI {
          // across all pages. Moving an Add call in InitializeCustomComponents therefore changes
          // keyboard navigation.
          e.Control.TabIndex = this.tabIndex++;
-         string paraName=string.Empty;
 
          // Only IAdjustable controls are registered. Labels and other plain controls just get a
          // tab index.
          if(e.Control is IAdjustable) {
-            IAdjustable paraName2 = (IAdjustable) e.Control;
-            paraName = paraName2.Parameter;
+            IAdjustable adjustable = (IAdjustable) e.Control;
 
             // only enable the control when a file has been read sucessfully
-            paraName2.Enabled = false;
+            adjustable.Enabled = false;
 
 
-            manager.Add(paraName2);
-            ((IHelpful) paraName2).SetupHelpProvider(this.helper);
+            manager.Add(adjustable);
+            adjustable.SetupHelpProvider(this.helper);
          }
       }
 

@@ -182,7 +182,7 @@ namespace Printy.Library {
 		public BitSet(params int[] indices) {
 			// With no indices the result is the empty set. An out-of-range index throws part-way
 			// through, and no set is produced.
-			bitmask = (ulong) 0;
+			bitmask = 0;
 			for(int i = 0; i < indices.Length; i++) {
 				int index = indices[i];
 				CheckIndex(index);
