@@ -28,7 +28,7 @@ namespace net.dorrodex.Printy.GUI.Controls {
 		}
 
 		#region Properties
-		public String Text {
+		public new String Text {
 			get { return chb.Text; }
 			set { chb.Text = value; }
 		}

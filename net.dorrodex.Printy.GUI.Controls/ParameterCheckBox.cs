@@ -30,7 +30,7 @@ namespace net.dorrodex.Printy.GUI.Controls
 
 		}
 
-		public String Text
+		public new String Text
 		{
 			set
 			{
