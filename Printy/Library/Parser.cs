@@ -72,11 +72,11 @@ namespace Printy.Library {
 			la = new Token();
 			la.val = "";
 			Get();
-			Printy();
+			AttributedGrammar();
 			Expect(_EOF);
 		}
 
-		private void Printy() {
+		private void AttributedGrammar() {
 			Expect(_COMPILER);
 			Token start = t;
 			Expect(_ident);
