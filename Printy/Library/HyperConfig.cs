@@ -39,9 +39,9 @@ namespace Printy.Library {
 
 		public override bool Equals(object obj) {
 			StyleKey sk = (StyleKey) obj;
-			// A type of -1 on either side acts as a wildcard that matches any type. The hash uses
-			// only the text, so wildcard entries still land in the right bucket.
-			return ((type == -1 || sk.type == -1 || type == sk.type) && text == sk.text);
+			// A type of Config.ALL on either side acts as a wildcard that matches any type. The hash
+			// uses only the text, so wildcard entries still land in the right bucket.
+			return ((type == Config.ALL || sk.type == Config.ALL || type == sk.type) && text == sk.text);
 		}
 
 		public override int GetHashCode() {

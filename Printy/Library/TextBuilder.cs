@@ -74,7 +74,7 @@ namespace Printy.Library {
 			// reset, so the first token on the line bypasses the break tests.
 			curr.indent = indentStack.Top();
 			par = 0;
-			sym = 0;
+			sym = Config.INDENT;
 			sem = 0;
 		}
 
@@ -93,7 +93,7 @@ namespace Printy.Library {
 		/// your configured formatting rules.
 		/// </summary>
 		public bool CanAppendText(string text, int type, int level) {
-			if(sym == 0) return true;
+			if(sym == Config.INDENT) return true;
 			int brk = config.GetBreak(sym, type);
 			// BREAK_NEVER must be tested before TestLevel, because a threshold of -128 would make
 			// TestLevel pass every level.
