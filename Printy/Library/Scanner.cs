@@ -14,6 +14,11 @@ namespace Printy.Library {
 		private int col = 1;
 
 		private static readonly Hashtable keywords = new Hashtable();
+		// the kinds of the single characters in Punctuation, in the same order
+		private const string Punctuation = ".=|()[]{}<>";
+		private static readonly int[] punctuationKinds = {Parser._point, Parser._equal, Parser._bar,
+			Parser._lpar, Parser._rpar, Parser._lbrack, Parser._rbrack, Parser._lbrace, Parser._rbrace,
+			Parser._lt, Parser._gt};
 
 		static Scanner() {
 			keywords["COMPILER"] = Parser._COMPILER;
@@ -133,10 +138,8 @@ namespace Printy.Library {
 				Next(); Next();
 				t.kind = Parser._rsem;
 			} else {
-				int i = ".=|()[]{}<>".IndexOf(ch);
-				t.kind = i < 0 ? 24 : new int[] {Parser._point, Parser._equal, Parser._bar,
-					Parser._lpar, Parser._rpar, Parser._lbrack, Parser._rbrack, Parser._lbrace, Parser._rbrace,
-					Parser._lt, Parser._gt}[i];
+				int i = Punctuation.IndexOf(ch);
+				t.kind = i < 0 ? 24 : punctuationKinds[i];
 				Next();
 			}
 			t.val = buffer.Substring(t.pos, pos - t.pos);
